@@ -1,0 +1,8 @@
+namespace EvriTra.Cloud.DataContract;
+
+/// <summary>
+/// Carries no payload; the outcome is read from the base response.
+/// </summary>
+public class DeleteStockOrderDetailsResponse : BaseResponse
+{
+}

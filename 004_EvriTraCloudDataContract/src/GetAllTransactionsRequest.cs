@@ -1,0 +1,19 @@
+using System;
+using System.Text.Json.Serialization;
+
+namespace EvriTra.Cloud.DataContract;
+
+public class GetAllTransactionsRequest
+{
+    /// <summary>
+    /// Marks this constructor for System.Text.Json, which binds CustomerId from the matching
+    /// parameter name.
+    /// </summary>
+    [JsonConstructor]
+    public GetAllTransactionsRequest(Guid customerId)
+    {
+        CustomerId = customerId;
+    }
+
+    public Guid CustomerId { get; }
+}

@@ -1,0 +1,8 @@
+namespace EvriTra.Cloud.DataContract
+{
+    public class GetUserRolesRequest
+	    : BaseRequest
+    {
+
+    }
+}

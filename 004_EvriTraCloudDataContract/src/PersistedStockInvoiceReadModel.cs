@@ -1,0 +1,71 @@
+using System;
+
+namespace EvriTra.Cloud.DataContract;
+
+/// <summary>
+/// Positional record: the compiler generates value equality across all parameters, so two instances
+/// compare equal only when every field matches, including rowguid, HashValue and invlock. A "with"
+/// expression copies every value and changes only the named ones. Nullable parameters distinguish
+/// an unset value from zero or the default date.
+/// </summary>
+public record PersistedStockInvoiceReadModel(
+    int PersistedStockInvoiceId,
+    bool Inactive,
+    bool AutoSelectText,
+    string Comment,
+    int? CreditorId,
+    string CreditorName,
+    DateTime? DueDate,
+    DateTime? EnteredDate,
+    int? EntryShopId,
+    decimal? Freight,
+    decimal? GoodsTotal,
+    int? GridMaxLine,
+    int? GridMinLine,
+    decimal? GstExemptTotal,
+    decimal? GstFreeTotal,
+    decimal? GstInputTotal,
+    decimal? GstNormalTotal,
+    decimal? GstTotal,
+    DateTime? InvoiceDate,
+    string Key,
+    decimal? OtherChg,
+    string Reference,
+    int? RoundPrices,
+    DateTime? SettleDate,
+    decimal? SettleDisc,
+    int? ShopCount,
+    int? ShowBusiness,
+    int? ShowBusinessSale,
+    int? ShowCat1,
+    int? ShowCat2,
+    int? ShowFamilyClass,
+    int? ShowRetailSale,
+    int? StaffId,
+    string StaffName,
+    int? Updated,
+    int? WholesaleDisplayed,
+    int? WsIncGst,
+    int? SetRetailSale,
+    int? SetBusinessSale,
+    DateTime? RetailSaleFrom,
+    DateTime? RetailSaleTo,
+    DateTime? BusinessSaleFrom,
+    DateTime? BusinessSaleTo,
+    string StockType,
+    string TransType,
+    int? StockPromotionHeaderId,
+    int? PurchaseOrderHeaderId,
+    string CreditorRecallFreq,
+    Guid rowguid,
+    bool ForeignCurrInvoice,
+    int? ForeignId,
+    decimal? CurrencyRate,
+    decimal? BulkDiscountRate,
+    bool EDICreated,
+    decimal? InvoiceTotalNormalInclGST,
+    decimal? InvoiceTotalSettlementCreditInclGST,
+    Guid? CreditorTransactionEDIHeaderGUID,
+    string HashValue,
+    Guid? invlock
+);

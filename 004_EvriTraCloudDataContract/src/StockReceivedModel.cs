@@ -1,0 +1,88 @@
+using System;
+
+namespace EvriTra.Cloud.DataContract;
+
+
+/// <summary>
+/// Positional record: every field is init-only and equality compares all of them by value, so two
+/// instances with the same stock line but a different ReceiveDiscount or ShopId are unequal.
+/// Non-nullable members (StockCode, StockType, Barcode and the int, bool and decimal values) must
+/// be supplied at construction. Adding or reordering parameters changes the constructor signature
+/// and the Deconstruct order, so every positional construction site must be updated together.
+/// </summary>
+public record StockReceivedModel (
+
+    int StockId,
+    String StockCode,
+    String? Description,
+    String? Author,
+    String? Notes,
+    int FamilyClassId,
+    int DissectionId,
+    String? Code,
+    String? DissDesc,
+    Int16? ReOrderQty,
+    decimal? AveragePrice,
+    String? Category1,
+    int? Category1Id,
+    String? Category2,
+    int? Category2Id,
+    String? FamilyDesc,
+    int? ManufactureId,
+    String? ManufacturerProductCode,
+    decimal? DefRetail,
+    DateTime? DefSaleDateFrom,
+    String? DefUnitDesc,
+    DateTime? DefSaleDateTo,
+    decimal? DefSalePrice,
+    decimal? DefBusinessPrice,
+    DateTime? DefBusinessDateFrom,
+    DateTime? DefBusinessDateTo,
+    decimal? DefBusinessSalePrice,
+    String? PrintLabels,
+    String StockType,
+    String? OrderMinMax,
+    bool Discountable,
+    decimal? DefPrice3,
+    String? AltDescription,
+    int? DatedIndicater,
+    String? PoisonRestrictionCode,
+    String? GSTCategory,
+    float TaxRate,
+    int? StockSupplierCodeId,
+    int? SupplierCode,
+    int WholesalePrice,
+    int DefaultArrivalSize,
+    int? DateLastReceived,
+    bool Discontinued,
+    int InStoreCost,
+    String? ReturnType,
+    String? ReturnCover,
+    int? StockBarcodeId,
+    String Barcode,
+    Int16? PackSize,
+    decimal? PackPrice,
+    decimal? SalePrice,
+    decimal? BusinessPrice,
+    decimal? Price3,
+    decimal? BusinessSalePrice,
+    DateTime? SaleDateFrom,
+    DateTime? SaleDateTo,
+    DateTime? SaleBusinessDateFrom,
+    DateTime? SaleBusinessDateTo,
+    int? ShopId,
+    String? UnitDescriptor,
+    String? ShopName,
+    int? FreightId,
+    int? CustomDutyId,
+    decimal? FreightRate,
+    decimal? CustomDutyRate,
+    int? ForeignId,
+    int? ForeignCost,
+    decimal? DefaultCommission,
+    String? PLU,
+    bool? NoInstantReturn,
+    bool? Serialised,
+    bool? Weighted,
+    decimal ReceiveDiscount
+);
