@@ -2,7 +2,6 @@ using Microsoft.EntityFrameworkCore;
 using Serilog;
 using System.Linq.Expressions;
 using EvriTra.Cloud.Pos.Database.Configurations;
-using EvriTra.Cloud.Pos.Database.Configurations.EvriTraSystem;
 using EvriTra.Cloud.Pos.Database.Dbo;
 using EvriTra.Cloud.Pos.Database.Triggers;
 using EvriTra.Cloud.Pos.Database.EvriTra;

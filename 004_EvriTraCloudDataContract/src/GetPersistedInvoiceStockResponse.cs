@@ -9,11 +9,11 @@ namespace EvriTra.Cloud.DataContract;
 /// </summary>
 public class GetPersistedInvoiceStockResponse : BaseResponse
 {
-    public GetPersistedInvoiceStockResponse(IEnumerable<StockReceivedModel> stocks, IEnumerable<StockReceivedMultiShopModel> multiShops)
+    public GetPersistedInvoiceStockResponse(IEnumerable<StockReceivedModel> stocks, IEnumerable<PersistedStockMultiShopModel> multiShops)
     {
         Stocks = stocks;
         MultiShops = multiShops;
     }
     public IEnumerable<StockReceivedModel> Stocks { get; }
-    public IEnumerable<StockReceivedMultiShopModel> MultiShops { get; }
+    public IEnumerable<PersistedStockMultiShopModel> MultiShops { get; }
 }

@@ -10,7 +10,7 @@ namespace EvriTra.Cloud.DataContract;
 [ExportTsInterface]
 public class GetShopifyOrderHeaderResponse : BaseResponse
 {
-    public GetShopifyOrderHeaderResponse(ShopifyOrderHeaderModel header, ShopifyOrder order,
+    public GetShopifyOrderHeaderResponse(ShopifyOrderHeaderModel header, Model.Shopify.ShopifyOrder order,
         IList<MatchProductResult> products)
     {
         Header = header;
@@ -20,7 +20,7 @@ public class GetShopifyOrderHeaderResponse : BaseResponse
 
     public ShopifyOrderHeaderModel Header { get; }
 
-    public ShopifyOrder Order { get; }
+    public Model.Shopify.ShopifyOrder Order { get; }
 
     public IList<MatchProductResult> Products { get; }
 }

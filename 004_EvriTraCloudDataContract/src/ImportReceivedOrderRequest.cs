@@ -9,11 +9,11 @@ namespace EvriTra.Cloud.DataContract;
 /// </summary>
 [ExportTsInterface]
 public class ImportReceivedOrderRequest(
-    ShopifyOrder order,
+    Model.Shopify.ShopifyOrder order,
     ShopifyOrderHeaderListModel header
 ): BaseRequest
 {
-    public ShopifyOrder Order { get; } = order;
+    public Model.Shopify.ShopifyOrder Order { get; } = order;
 
     public ShopifyOrderHeaderListModel Header { get; } = header;
 }

@@ -25,6 +25,12 @@ public class DbTriggerCache : Dictionary<string, TableTriggerCacheItem>
     private readonly ILogger _logger;
     private readonly string _cn;
 
+    public DbTriggerCache(ILogger logger, string cn)
+    {
+        _logger = logger;
+        _cn = cn;
+    }
+
     /// <summary>
     /// Must run once before any entity configuration uses the cache; calling it again throws on
     /// duplicate keys from Add.

@@ -1,5 +1,4 @@
 using FluentValidation;
-using EvriTra.Cloud.DataContract.Request.Stock;
 using EvriTra.Cloud.Constants;
 
 namespace EvriTra.Cloud.DataContract.Validation;
