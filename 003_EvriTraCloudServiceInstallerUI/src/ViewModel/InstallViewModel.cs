@@ -185,7 +185,7 @@ public class InstallViewModel : BaseWizardViewModel
                 inner => inner.RegisterStationID,
                 (inner, outer) => outer
             )
-            .Select(o => o.ShopID)
+            .Select(o => (int?)o.ShopID)
             .FirstOrDefaultAsync();
 
         if (result == null)
