@@ -1,24 +1,14 @@
-using System.ComponentModel.DataAnnotations;
-
 namespace EvriTra.Cloud.DataContract;
 
-public class AuthenticationIdRequest : BaseRequest
+public class AuthenticationIdRequest : AuthenticateUserRequest
 {
     /// <summary>
     /// The shop id ties the returned authentication id to one shop.
     /// </summary>
-    public AuthenticationIdRequest(string username, string password, int shopId)
+    public AuthenticationIdRequest(string username, string password, int shopId) : base(username, password)
     {
-        Username = username;
-        Password = password;
         ShopId = shopId;
     }
-
-    [Required]
-    public string Username { get; }
-
-    [Required]
-    public string Password { get; }
 
     public int ShopId { get; }
 }
