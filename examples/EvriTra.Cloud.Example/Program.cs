@@ -31,7 +31,8 @@ foreach (var error in validator.Validate(new ValidationContext<object>(request))
 var logger = new LoggerConfiguration().CreateLogger();
 var jsonTableBuilder = new JsonTableBuilder(connectionString);
 await using var db = new PosDatabaseContext(logger, connectionString);
-if (JsonNode.Parse(await jsonTableBuilder.BuildJsonTableSchema())!["Schema"]!.AsObject().Count == 0)
+var schema = JsonNode.Parse(await jsonTableBuilder.BuildJsonTableSchema())!["Schema"]!.AsObject();
+if (schema.Count == 0)
 {
     foreach (var batch in Regex.Split(db.Database.GenerateCreateScript(), @"^\s*GO\s*$", RegexOptions.Multiline).Where(o => o.Trim().Length > 0))
     {
@@ -45,13 +46,13 @@ if (JsonNode.Parse(await jsonTableBuilder.BuildJsonTableSchema())!["Schema"]!.As
         INSERT INTO [Stock] (StockID, Code, Description, FamilyClassID, TaxRate, PrintLabels, StockType, Discountable, rowguid) VALUES ({1}, {"BLUEBALL"}, {"Blue ballpoint pen"}, {1}, {0.1f}, {"Y"}, {"S"}, {true}, {rowguid});
         INSERT INTO [StockBarcode] (StockBarcodeID, StockID, Barcode, PackSize, ShopID, rowguid) VALUES ({1}, {1}, {"9300000000011"}, {(short)1}, {0}, {rowguid}), ({2}, {1}, {"9300000000028"}, {(short)1}, {3}, {rowguid});
         """);
+    schema = JsonNode.Parse(await jsonTableBuilder.BuildJsonTableSchema())!["Schema"]!.AsObject();
 }
 
 Console.WriteLine($"Stock code for \"Green ballpoint pen\": {await db.GenerateStockCodeAsync("Green ballpoint pen")}");
 Console.WriteLine($"Barcode of stock 1 for shop 3: {(await db.GetStockBarcodeAsync(1, 3))?.Barcode}");
 Console.WriteLine($"Barcode of stock 1 for shop 4 (falls back to shop 0): {(await db.GetStockBarcodeAsync(1, 4))?.Barcode}");
 
-var schema = JsonNode.Parse(await jsonTableBuilder.BuildJsonTableSchema())!["Schema"]!.AsObject();
 var table = schema.First(o => o.Key.EndsWith("[StockBarcode]"));
 Console.WriteLine($"JSON schema of {table.Key}:");
 Console.WriteLine(table.Value!.ToJsonString(new() { WriteIndented = true }));
