@@ -25,12 +25,14 @@ internal sealed class Engine : IDisposable
 {
     private const string Procedures = "__procedures";
 
+    private static readonly string[] SelectEnds = ["FROM", "WHERE", "GROUP", "HAVING", "ORDER", "UNION"];
+
     /// <summary>sysobjects and INFORMATION_SCHEMA.TABLES as views of SQLite's own catalog.</summary>
     private const string CatalogViews = $"""
         CREATE TEMP VIEW IF NOT EXISTS sysobjects AS
           SELECT m.rowid AS id, m.name AS name,
             CASE m.type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE 'TR' END AS type,
-            CASE m.type WHEN 'trigger' THEN (SELECT p.rowid FROM main.sqlite_master p WHERE p.type = 'table' AND p.name = m.tbl_name) ELSE 0 END AS parent_obj
+            CASE m.type WHEN 'trigger' THEN (SELECT p.rowid FROM main.sqlite_master p WHERE p.type = 'table' AND p.name = m.tbl_name COLLATE NOCASE) ELSE 0 END AS parent_obj
           FROM main.sqlite_master m WHERE m.type IN ('table', 'view', 'trigger') AND m.name NOT LIKE 'sqlite%' AND m.name <> '{Procedures}';
         CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_TABLES AS
           SELECT 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END AS TABLE_TYPE
@@ -79,6 +81,23 @@ internal sealed class Engine : IDisposable
     {
         bool Starts(params string[] words) => t.Count >= words.Length && words.Select((w, i) => t[i].Is(w)).All(x => x);
 
+        var assigns = t.Count > 2 && t[1].Kind == TokenKind.Variable && t[2].Is("=");
+        if (Starts("SET") && assigns)
+        {
+            Assign([(t[1].Text, t[3..])], [], variables);
+            return;
+        }
+        if (Starts("SELECT") && assigns)
+        {
+            // SELECT @a = x, @b = y [FROM ...]: the select list ends at the first clause outside parentheses.
+            var end = 1;
+            for (var depth = 0; end < t.Count && !(depth == 0 && SelectEnds.Any(t[end].Is)); end++)
+            {
+                depth += t[end].Is("(") ? 1 : t[end].Is(")") ? -1 : 0;
+            }
+            Assign(Commas(t[1..end]).Select(x => (x[0].Text, x[2..])).ToList(), t[end..], variables);
+            return;
+        }
         if (Starts("SET") || Starts("IF", "SCHEMA_ID") || Starts("CREATE", "SCHEMA")) return;
         if (Starts("CREATE", "PROC") || Starts("CREATE", "PROCEDURE"))
         {
@@ -94,6 +113,29 @@ internal sealed class Engine : IDisposable
         }
         var (sql, items) = TSql.Translate(t);
         output.Add(Query(sql, variables, items));
+    }
+
+    /// <summary>
+    /// SET @v = x, or SELECT @v = x, ... FROM ...: each variable takes its expression's value in the
+    /// last row (unchanged when there is none); no result set goes to the client.
+    /// </summary>
+    private void Assign(List<(string Name, List<Token> Expression)> targets, List<Token> rest, Dictionary<string, Variable> variables)
+    {
+        List<Token> select = [new Token(TokenKind.Word, "SELECT")];
+        foreach (var (_, expression) in targets)
+        {
+            if (select.Count > 1) select.Add(new Token(TokenKind.Symbol, ","));
+            select.AddRange(expression);
+        }
+        var rows = Query(TSql.Translate([.. select, .. rest]).Sql, variables, null).Rows;
+        for (var i = 0; i < targets.Count && rows.Count > 0; i++)
+        {
+            if (!variables.TryGetValue(targets[i].Name, out var variable))
+            {
+                throw new InvalidOperationException($"Must declare the scalar variable \"{targets[i].Name}\".");
+            }
+            variable.Value = rows[^1][i];
+        }
     }
 
     private Result Query(string sql, Dictionary<string, Variable> variables, List<SelectItem>? items)
@@ -230,17 +272,7 @@ internal sealed class Engine : IDisposable
             if (arg >= 0 && args[arg].Output && d.Any(x => x.Is("OUTPUT") || x.Is("OUT"))) passed[parameter] = arg;
         }
 
-        var first = output.Count;
         foreach (var statement in TSql.Split(t[(body + 1)..])) Statement(statement, variables, output);
-
-        // An OUTPUT parameter takes the same-named column of the last row the procedure selected.
-        foreach (var set in output.Skip(first).Where(r => r.Columns is not null && r.Rows.Count > 0))
-        {
-            for (var i = 0; i < set.Columns!.Length; i++)
-            {
-                if (passed.ContainsKey("@" + set.Columns[i].Name)) variables["@" + set.Columns[i].Name].Value = set.Rows[^1][i];
-            }
-        }
         return passed.ToDictionary(p => p.Value, p => variables[p.Key].Value);
     }
 

@@ -43,10 +43,10 @@ public sealed class PosDatabaseFixture : IDisposable
             }
         }
         Execute(Rows);
-        Execute("CREATE TRIGGER Category_Audit AFTER UPDATE OF Code ON Category BEGIN UPDATE Category SET DisplayColour = 'AUDITED' WHERE CategoryID = NEW.CategoryID; END;");
+        Execute("CREATE TRIGGER Category_Audit AFTER UPDATE OF Code ON category BEGIN UPDATE Category SET DisplayColour = 'AUDITED' WHERE CategoryID = NEW.CategoryID; END;");
         Execute("""
             CREATE PROCEDURE NewHouseBarcode299 @PosNumbersId int, @NewBarcode varchar(13) OUTPUT, @ShopId int AS
-            SELECT CAST(MAX(CAST(Barcode AS bigint)) + @PosNumbersId AS varchar(13)) AS NewBarcode
+            SELECT @NewBarcode = CAST(MAX(CAST(Barcode AS bigint)) + @PosNumbersId AS varchar(13))
             FROM StockBarcode WHERE ShopID = @ShopId AND Barcode LIKE '2%'
             """);
         Execute("CREATE PROCEDURE CategoryList @CategoryTypeID int AS SELECT CategoryID, Code, Description, DisplayColour FROM Category WHERE CategoryTypeID = @CategoryTypeID");
