@@ -128,15 +128,11 @@ internal sealed class Engine : IDisposable
             select.AddRange(expression);
         }
         var rows = Query(TSql.Translate([.. select, .. rest]).Sql, variables, null).Rows;
-        for (var i = 0; i < targets.Count && rows.Count > 0; i++)
-        {
-            if (!variables.TryGetValue(targets[i].Name, out var variable))
-            {
-                throw new InvalidOperationException($"Must declare the scalar variable \"{targets[i].Name}\".");
-            }
-            variable.Value = rows[^1][i];
-        }
+        for (var i = 0; i < targets.Count && rows.Count > 0; i++) Declared(targets[i].Name, variables).Value = rows[^1][i];
     }
+
+    private static Variable Declared(string name, Dictionary<string, Variable> variables) => variables.TryGetValue(name, out var v) ? v
+        : throw new InvalidOperationException($"Must declare the scalar variable \"{name}\".");
 
     private Result Query(string sql, Dictionary<string, Variable> variables, List<SelectItem>? items)
     {
@@ -213,8 +209,7 @@ internal sealed class Engine : IDisposable
         var text = TSql.Join(t).Replace(" ", "");
         return t[^1].Kind switch
         {
-            TokenKind.Variable => variables.TryGetValue(t[^1].Text, out var v) ? v.Value
-                : throw new InvalidOperationException($"Must declare the scalar variable \"{t[^1].Text}\"."),
+            TokenKind.Variable => Declared(t[^1].Text, variables).Value,
             TokenKind.String => t[^1].Value,
             TokenKind.Number when text.Contains('.') => double.Parse(text, System.Globalization.CultureInfo.InvariantCulture),
             TokenKind.Number => long.Parse(text),
