@@ -22,8 +22,8 @@ namespace EvriTra.Cloud.Constants
                 case ProductType.Simple:
                     return "Simple";
                 case ProductType.Grouped:
-                    // Grouped is written as "Group", not "Grouped"; ProductTypeFromString expects
-                    // this spelling.
+                    // Grouped is written as "Group", not "Grouped"; ProductTypeFromString reads
+                    // both spellings.
                     return "Group";
                 case ProductType.Variant:
                     return "Variant";
@@ -42,6 +42,7 @@ namespace EvriTra.Cloud.Constants
                 case "SIMPLE":
                     return ProductType.Simple;
                 case "GROUP":
+                case "GROUPED":
                     return ProductType.Grouped;
                 case "VARIANT":
                     return ProductType.Variant;

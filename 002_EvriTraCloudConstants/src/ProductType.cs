@@ -1,7 +1,7 @@
 namespace EvriTra.Cloud.Constants
 {
     /// <summary>
-    /// Synced as the names Simple, Group or Variant.
+    /// Synced as the names Simple, Group or Variant; Grouped is read back from "Group" or "Grouped".
     /// </summary>
     public enum ProductType
     {

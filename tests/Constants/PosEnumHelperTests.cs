@@ -32,6 +32,7 @@ public class PosEnumHelperTests
         Assert.Equal("Group", PosEnumHelper.ProductTypeFromEnum(ProductType.Grouped));
         Assert.Equal("Simple", PosEnumHelper.ProductTypeFromEnum(null));
         Assert.Equal(ProductType.Simple, PosEnumHelper.ProductTypeFromString("unknown"));
+        Assert.Equal(ProductType.Grouped, PosEnumHelper.ProductTypeFromString(ProductType.Grouped.ToString()));
         Assert.Equal("Y", PosEnumHelper.OrderMethodStringFromName("minmax"));
         Assert.Equal(OrderMethod.MinMax, PosEnumHelper.OrderMethodFromString("MinMax"));
         Assert.Equal(OrderMethod.None, PosEnumHelper.OrderMethodFromString(null!));
