@@ -40,6 +40,10 @@ public class ValidationTests
             "At least one stock supplier code must be provided."
         ], errors);
         Assert.Equal(["Description cannot exceed 40 characters."], Validate(CreateStock(new string('x', 41))));
+        Assert.Equal(["Barcode must be at least 7 characters long.", "OrderingMethod must be provided.", "Sku must be provided."],
+            Validate(new CreateStockRequest(1, "Blue pen", 2.5m, 10, "N", "S", "Y", 7, [Barcode("123")],
+                [new CreateOrUpdateStockSupplierCodeModel(null, 5, 3, "", 1m, "M", "N", 1, null, 1m, true)],
+                [new CreateOrUpdateMultiShopModel(null, 1, 5, 0, 0, 0, 0, 1m, "A1", null, true)])));
     }
 
     [Fact]

@@ -25,10 +25,14 @@ namespace EvriTra.Cloud.DataContract.Validation
             var labelTypes = PosEnumHelper.GetLabelTypes();
             RuleFor(r => r.LabelType).NotEmpty().WithMessage("Label Type must be provided.").Must(r => labelTypes.Contains(r)).WithMessage("Label type provided is invalid.");
             RuleFor(r => r.ClassId).NotEqual(0).WithMessage("ClassId must be provided.");
-            // Each child list needs at least one entry. Null or empty lists fail.
+            // Each child list needs at least one entry, and each entry is checked by its own
+            // validator. Null or empty lists fail.
             RuleFor(r => r.StockBarcodes).NotEmpty().WithMessage("At least one stock barcode must be provided.");
+            RuleForEach(r => r.StockBarcodes).SetValidator(new CreateOrUpdateStockBarcodeRequestValidator());
             RuleFor(r => r.Multishops).NotEmpty().WithMessage("At least one multishop must be provided.");
+            RuleForEach(r => r.Multishops).SetValidator(new CreateOrUpdateMultiShopValidator());
             RuleFor(r => r.StockSupplierCodes).NotEmpty().WithMessage("At least one stock supplier code must be provided.");
+            RuleForEach(r => r.StockSupplierCodes).SetValidator(new CreateOrUpdateStockSupplierCodeValidator());
         }
     }
 }
