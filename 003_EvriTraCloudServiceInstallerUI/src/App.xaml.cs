@@ -59,7 +59,7 @@ public partial class App : Application
 		{
 			var result = MessageBox.Show("This application requires .NET 9 to be installed. Please download prior to continuing.", ".NET 9", MessageBoxButton.OKCancel, MessageBoxImage.Warning);
 
-			// On Cancel nothing opens and startup ends with no window shown.
+			// Either way no window opens, so the application ends here.
 			if (result == MessageBoxResult.OK)
 			{
 				// UseShellExecute is needed so the URL opens in the default browser instead of
@@ -70,6 +70,8 @@ public partial class App : Application
 					UseShellExecute = true
 				});
 			}
+
+			Shutdown();
 		}
 	}
 

@@ -163,6 +163,9 @@ public class InstallViewModel : BaseWizardViewModel
             }
 
             await process.WaitForExitAsync();
+
+            if (process.ExitCode != 0)
+                throw new InvalidOperationException($"{Path.GetFileName(applicationPath)} exited with code {process.ExitCode}");
         }
     }
 
