@@ -207,11 +207,11 @@ namespace EvriTra.Cloud.Pos.Database
 
         public async Task<string> GenerateStockCodeAsync(string description)
         {
-            // For 8 or more characters, takes the first 8 after removing spaces; if the spaces
-            // take it under 8, Substring throws. Shorter text keeps all but its last character and
-            // pads with random characters up to 8, e.g. "Tea" gives "Te" plus 5 random. Null
-            // description throws here.
-            var code = description != null && description.Length > 7 ? description.Replace(" ", "").Substring(0, 8) : description!.Replace(" ", "").Substring(0, description.Length - 1) + RandomHelper.RandomString(8 - description.Length);
+            // Takes the first 8 characters after removing spaces; shorter text is padded with
+            // random characters up to 8, e.g. "Tea" gives "Tea" plus 5 random. Null description
+            // throws here.
+            var text = description!.Replace(" ", "");
+            var code = text.Length > 7 ? text.Substring(0, 8) : text + RandomHelper.RandomString(8 - text.Length);
 
             // Retries with fully random 8-character codes until none matches an existing stock
             // code, including inactive ones.

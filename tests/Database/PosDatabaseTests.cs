@@ -20,6 +20,8 @@ public sealed class PosDatabaseTests(PosDatabaseFixture db)
         Assert.Equal("FROZ", await context.GenerateFamilyCodeAsync("frozen food"));
         Assert.Equal("YO", await context.GenerateClassCodeAsync("DAIR", "yoghurt"));
         Assert.Equal("Chocolat", await context.GenerateStockCodeAsync("Chocolate bars"));
+        Assert.Matches("^Tea[A-Z0-9]{5}$", await context.GenerateStockCodeAsync("Tea"));
+        Assert.Matches("^abc[A-Z0-9]{5}$", await context.GenerateStockCodeAsync("a b c"));
         Assert.Equal("Winte", await context.GenerateStockCatalogueCodeAsync("Winter range"));
         Assert.Equal("Ga", await context.GenerateCategoryCodeAsync("Garden"));
         Assert.Equal("Ze", await context.GenerateCreditorCodeAsync("Zeta supplies"));
@@ -59,6 +61,7 @@ public sealed class PosDatabaseTests(PosDatabaseFixture db)
         using var context = db.Context();
 
         Assert.Equal(2, (await context.GetStockBarcodeAsync(1, 3))!.StockBarcodeID);
+        Assert.Equal("[9300001]  pk1/Shop 3", (await context.GetStockBarcodeAsync(1, 3))!.ToString());
         Assert.Equal(1, (await context.GetStockBarcodeAsync(1, 4))!.StockBarcodeID);
         Assert.Equal(2, (await context.TryGetStockBarcodeAsync(1, "9300001", 3, false))!.StockBarcodeID);
         Assert.Equal(1, (await context.TryGetStockBarcodeAsync("9300001", 5))!.StockBarcodeID);

@@ -128,9 +128,5 @@ public class Shop
 
     public bool? StockTakeFiltering { get; set; }
 
-    /// <summary>
-    /// Initialised to null! rather than an empty set, unlike the collections on Stock; it stays
-    /// null unless loaded or assigned, so adding to it on a new Shop throws.
-    /// </summary>
-    public virtual ICollection<StockBarcode> StockBarcodes { get; set; } = null!;
+    public virtual ICollection<StockBarcode> StockBarcodes { get; set; } = new HashSet<StockBarcode>();
 }

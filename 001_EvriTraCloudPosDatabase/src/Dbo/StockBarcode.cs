@@ -18,9 +18,8 @@ public class StockBarcode
             return $"[{this.Barcode}]  pk{this.PackSize}/Default Shop Price";
         }
         
-        // Reads Shop.Description directly; when the Shop navigation is not loaded, Shop is null
-        // and this throws NullReferenceException.
-        return $"[{this.Barcode}]  pk{this.PackSize}/{this.Shop.Description}";
+        // When the Shop navigation is not loaded, the shop id stands in for its description.
+        return $"[{this.Barcode}]  pk{this.PackSize}/{this.Shop?.Description ?? $"Shop {this.ShopID}"}";
     }
 
     public int StockBarcodeID { get; set; }

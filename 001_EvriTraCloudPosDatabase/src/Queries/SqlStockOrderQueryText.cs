@@ -400,7 +400,7 @@ CREATE TABLE #TempOrderHeader (
 INSERT INTO #TempOrderHeader 
 EXEC StockOrder_GetOrderHeader NULL, @ShopId, NULL, NULL, NULL, @FilterBy, 0
 
-SET @TotalItems = (SELECT COUNT(*) FROM #TempOrderHeader)
+SET @TotalItems = (SELECT COUNT(*) FROM #TempOrderHeader OH INNER JOIN Creditor C ON C.CreditorID = OH.CreditorID)
 
 ;WITH GetAllStockOrderHeadersCTE AS
 (

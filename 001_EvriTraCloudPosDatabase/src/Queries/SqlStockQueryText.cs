@@ -28,10 +28,11 @@ namespace EvriTra.Cloud.Pos.Database.Queries
 
 	INNER JOIN MultiShop MS ON
 	ISNULL(MS.Inactive, 0) = 0 AND
-	MS.Stockid = S.StockID 
+	MS.Stockid = S.StockID AND
+	(SB.ShopID = 0 OR MS.ShopID = SB.ShopID)
 
 	LEFT JOIN Shop SH ON
-	SH.ShopID = SB.ShopID
+	SH.ShopID = MS.ShopID
 
 	WHERE
   
@@ -77,10 +78,11 @@ namespace EvriTra.Cloud.Pos.Database.Queries
 
 	INNER JOIN MultiShop MS ON
 	ISNULL(MS.Inactive, 0) = 0 AND
-	MS.Stockid = S.StockID 
+	MS.Stockid = S.StockID AND
+	(SB.ShopID = 0 OR MS.ShopID = SB.ShopID)
 
 	LEFT JOIN Shop SH ON
-	SH.ShopID = SB.ShopID
+	SH.ShopID = MS.ShopID
 
 	WHERE
   
@@ -266,9 +268,8 @@ ORDER BY S.Description, SB.Barcode, SSC.SupplierCode
 		/// <summary>
 		/// Prefers the shop's own barcode and falls back to the shop-0 default. When the term ends
 		/// in 0, a barcode equal to the term without its last digit also matches. For example,
-		/// '93000' matches the barcode '9300'. Because of AND/OR precedence, the inactive check
-		/// applies only to the first bracketed group. GROUP BY collapses the join fan-out to one
-		/// row for each item.
+		/// '93000' matches the barcode '9300'. Inactive items are left out. GROUP BY collapses the
+		/// join fan-out to one row for each item.
 		/// </summary>
 		public const string SearchStockByDescOrBarcodeOrSkuQueryV2 = @"
 
@@ -299,8 +300,8 @@ SSC.StockID = S.StockID AND
 ISNULL(SSC.InActive, 0) = 0
 
 WHERE ISNULL(S.Inactive, 0) = 0 
-	AND ((ShopBarcode.Barcode = @Term OR DefaultBarcode.Barcode = @Term) OR S.Description LIKE '%' + @Term + '%') OR
-		 (@Term LIKE '%0' AND ShopBarcode.Barcode = SUBSTRING(@Term, 1, LEN(@Term) - 1) OR DefaultBarcode.Barcode = SUBSTRING(@Term, 1, LEN(@Term) - 1))
+	AND ((ShopBarcode.Barcode = @Term OR DefaultBarcode.Barcode = @Term) OR S.Description LIKE '%' + @Term + '%' OR
+		 (@Term LIKE '%0' AND (ShopBarcode.Barcode = SUBSTRING(@Term, 1, LEN(@Term) - 1) OR DefaultBarcode.Barcode = SUBSTRING(@Term, 1, LEN(@Term) - 1))))
 	
 GROUP BY S.StockID, S.Code, S.Description
 ORDER BY S.StockID, S.Description
@@ -340,7 +341,7 @@ SELECT
     S.Code,
     S.Description 
 FROM Stock S
-WHERE StockID IN(SELECT DISTINCT StockID from #TempStock)
+WHERE ISNULL(S.Inactive, 0) = 0 AND StockID IN(SELECT DISTINCT StockID from #TempStock)
 ORDER BY S.Description, S.StockID 
 
 DROP TABLE #TempStock";
@@ -399,7 +400,7 @@ ISNULL(Shop.Inactive, 0) = 0
 WHERE ISNULL(S.Inactive, 0) = 0 AND 
 	ISNULL(SB.Inactive, 0) = 0 AND
 	SB.Barcode = @Barcode AND
-	(@ShopId IS NULL OR Shop.ShopID = @ShopId)
+	(@ShopId IS NULL OR Shop.ShopID = @ShopId OR SB.ShopID = 0)
 		";
 
 		public const string GetStockByStockIdQuery = @"
