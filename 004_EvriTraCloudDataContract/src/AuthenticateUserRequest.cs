@@ -1,18 +1,11 @@
-using System.ComponentModel.DataAnnotations;
-
 namespace EvriTra.Cloud.DataContract;
 
-public class AuthenticateUserRequest : BaseRequest
+/// <summary>
+/// The installer's sign-in request: the same user name and password as AuthenticateTLCUserRequest.
+/// </summary>
+public class AuthenticateUserRequest : AuthenticateTLCUserRequest
 {
-    public AuthenticateUserRequest(string username, string password)
+    public AuthenticateUserRequest(string username, string password) : base(username, password)
     {
-        Username = username;
-        Password = password;
     }
-
-    [Required]
-    public string Username { get; }
-
-    [Required]
-    public string Password { get; }
 }
