@@ -333,8 +333,8 @@ namespace EvriTra.Cloud.Constants
         }
 
         /// <summary>
-        /// Must stay the inverse of StockTypeFromEnum; unknown or lower-case-insensitive mismatches
-        /// throw, and null throws on ToUpperInvariant.
+        /// Must stay the inverse of StockTypeFromEnum; case is ignored, unknown codes throw, and null
+        /// throws on ToUpperInvariant.
         /// </summary>
         public static StockType StockTypeFromString(String stockType)
         {
