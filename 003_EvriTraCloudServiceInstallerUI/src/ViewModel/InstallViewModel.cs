@@ -186,7 +186,7 @@ public class InstallViewModel : BaseWizardViewModel
             .Join(dbContext.RegisterStation,
                 outer => outer.RegisterStationID,
                 inner => inner.RegisterStationID,
-                (inner, outer) => outer
+                (outer, inner) => inner
             )
             .Select(o => (int?)o.ShopID)
             .FirstOrDefaultAsync();
