@@ -316,8 +316,7 @@ namespace EvriTra.Cloud.Pos.Database
 
         public async Task<IEnumerable<StockBarcode>> TryGetStockBarcodesAsync(string barcode)
         {
-            var stockBarcodes = await GetAllStockBarcodes().Where(o => o.Barcode == barcode).ToListAsync();
-            return stockBarcodes;
+            return await GetAllStockBarcodes().Where(o => o.Barcode == barcode).ToListAsync();
         }
 
         /// <summary>

@@ -10,9 +10,8 @@ namespace EvriTra.Cloud.Pos.Database.Schema
 
         public async System.Threading.Tasks.Task BuildJsonTableSchema(string path)
         {
-            var json = path;
             var jsonValue = await BuildJsonTableSchema();
-            await File.WriteAllTextAsync(json, jsonValue);
+            await File.WriteAllTextAsync(path, jsonValue);
         }
 
         /// <summary>
@@ -61,8 +60,7 @@ namespace EvriTra.Cloud.Pos.Database.Schema
                     schemaJson.Add(tableName, schemaTable);
                 }
 
-                var result = JsonSerializer.Serialize(finalSchema, new JsonSerializerOptions { WriteIndented = true });
-                return result;
+                return JsonSerializer.Serialize(finalSchema, new JsonSerializerOptions { WriteIndented = true });
             }
         }
     }
