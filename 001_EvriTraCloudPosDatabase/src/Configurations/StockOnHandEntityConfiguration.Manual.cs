@@ -4,8 +4,8 @@ using EvriTra.Cloud.Pos.Database.Triggers;
 namespace EvriTra.Cloud.Pos.Database.Configurations;
 
 /// <summary>
-/// Unlike the other configurations, this one uses an explicit constructor and is internal, so it is
-/// only visible inside this assembly.
+/// Unlike the other configurations, this one is internal, so it is only visible inside this
+/// assembly.
 /// </summary>
 internal class StockOnHandEntityConfiguration : AutoTriggerBuilderEntityTypeConfiguration<StockOnHand>
 {

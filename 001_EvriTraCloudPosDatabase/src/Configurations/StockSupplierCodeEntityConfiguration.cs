@@ -41,8 +41,8 @@ public class StockSupplierCodeEntityConfiguration(Serilog.ILogger logger, DbTrig
         // insert without a creditor fails.
         builder.Property(e => e.CreditorID).IsRequired();
 
-        // No delete behaviour is set for this relation, so the default for a required relation
-        // applies, which is cascade.
+        // No delete behaviour is set here; CreditorEntityConfiguration sets NoAction for this
+        // relation.
         builder.HasOne(e => e.Creditor)
             .WithMany(e => e.StockSupplierCodes)
            .HasForeignKey(e => e.CreditorID);

@@ -6,7 +6,7 @@ using EvriTra.Cloud.Pos.Database.Triggers;
 namespace EvriTra.Cloud.Pos.Database.Configurations
 {
     /// <summary>
-    /// Maps transfer headers; apart from three varchar text columns, the mapping leaves conventions
+    /// Maps transfer headers; apart from two varchar text columns, the mapping leaves conventions
     /// unchanged.
     /// </summary>
     public class StockTransferHeaderEntityConfiguration : AutoTriggerBuilderEntityTypeConfiguration<StockTransferHeader>
