@@ -485,12 +485,12 @@ namespace EvriTra.Cloud.Pos.Database
         {
             // Keeps only active supplier codes whose stock is also active, preferred flag
             // ascending then supplier code.
-            return (from inner in StockSupplierCodes
+            return (from outer in StockSupplierCodes
 
                     .Where(o => !o.InActive.HasValue || (o.InActive.HasValue && !o.InActive.Value))
 
-                    join outer in Stocks.Where(o => !o.Inactive.HasValue || !o.Inactive.Value)
-                    on inner.StockID equals outer.StockID select inner)
+                    join inner in Stocks.Where(o => !o.Inactive.HasValue || !o.Inactive.Value)
+                    on outer.StockID equals inner.StockID select outer)
                     .OrderBy(o => o.PreferredSupplier)
                     .ThenBy(o => o.SupplierCode);
         }
@@ -500,9 +500,9 @@ namespace EvriTra.Cloud.Pos.Database
         /// </summary>
         public IQueryable<StockSupplierCode> GetStockSupplierCodesAsync(int stockId)
         {
-            return (from inner in StockSupplierCodes.Where(o => o.StockID == stockId && (!o.InActive.HasValue || (!o.InActive.Value)))
-                    join outer in Stocks.Where(o => !o.Inactive.HasValue || !o.Inactive.Value)
-                    on inner.StockID equals outer.StockID select inner)
+            return (from outer in StockSupplierCodes.Where(o => o.StockID == stockId && (!o.InActive.HasValue || (!o.InActive.Value)))
+                    join inner in Stocks.Where(o => !o.Inactive.HasValue || !o.Inactive.Value)
+                    on outer.StockID equals inner.StockID select outer)
                     .OrderByDescending(o => o.PreferredSupplier);
         }
 
