@@ -75,7 +75,7 @@ public class StoredProcedureResultBuilder
 
         await connection.OpenAsync();
 
-        int result = 0;
+        int currentResultNo = 0;
         var reader = await command.ExecuteReaderAsync();
         try
         {
@@ -83,12 +83,12 @@ public class StoredProcedureResultBuilder
             // Do-while so the first result set is checked before NextResultAsync moves past it.
             do
             {
-                if (result == resultNo)
+                if (currentResultNo == resultNo)
                 {
                     return await BuildFromSchemaAsync(reader);
                 }
 
-                result++;
+                currentResultNo++;
             }
             while (await reader.NextResultAsync());
 
