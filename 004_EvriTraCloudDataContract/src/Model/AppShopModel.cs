@@ -4,7 +4,7 @@ using TypeGen.Core.TypeAnnotations;
 
 namespace EvriTra.Cloud.DataContract.Model;
 
-[TypeGen.Core.TypeAnnotations.ExportTsInterfaceAttribute]
+[ExportTsInterface]
 public record AppShopModel(int Id, string Name, string TimeZoneId,
         int? PosShopId, Guid? AuthenticationId) : SimpleAppShopModel(Id, Name)
 {

@@ -6,7 +6,7 @@ using TypeGen.Core.TypeAnnotations;
 
 namespace EvriTra.Cloud.DataContract.Model;
 
-[TypeGen.Core.TypeAnnotations.ExportTsInterfaceAttribute]
+[ExportTsInterface]
 public record LogModel (
     int Id,
     string Message,

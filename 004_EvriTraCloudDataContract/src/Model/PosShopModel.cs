@@ -1,6 +1,8 @@
+using TypeGen.Core.TypeAnnotations;
+
 namespace EvriTra.Cloud.DataContract.Model;
 
-[TypeGen.Core.TypeAnnotations.ExportTsInterfaceAttribute]
+[ExportTsInterface]
 public class PosShopModel
 {
     /// <summary>

@@ -7,5 +7,5 @@ namespace EvriTra.Cloud.DataContract.Model;
 /// Id, LocationId and IntegrationId are optional and nullable in TypeScript, so the client may omit
 /// them.
 /// </summary>
-[TypeGen.Core.TypeAnnotations.ExportTsInterfaceAttribute]
+[ExportTsInterface]
 public record ShopModel([property: TsNull, TsOptional] int? Id, string Name, [property: TsNull, TsOptional] string? LocationId, [property: TsNull, TsOptional] int? IntegrationId, bool AutoImportOrders);

@@ -6,5 +6,5 @@ namespace EvriTra.Cloud.DataContract.Model;
 /// <summary>
 /// Base record for AppShopModel; equality compares Id and Name.
 /// </summary>
-[TypeGen.Core.TypeAnnotations.ExportTsInterfaceAttribute]
+[ExportTsInterface]
 public record SimpleAppShopModel(int Id, string Name);
