@@ -93,11 +93,11 @@ public class StockCatalogueModel
     public string?  PicturePathFilename3   { get; }
     public string?  PicturePathFilename4   { get; }
     public string?  PicturePathFilename5   { get; }
+    public int?     ParentVariantId        { get; }
     /// <summary>
     /// Every variant attribute is a separate Name/Value pair, three at most; a fourth would need
     /// new properties and constructor parameters.
     /// </summary>
-    public int?     ParentVariantId        { get; }
     public string?  Attribute1_Name        { get; }
     public string?  Attribute1_Value       { get; }
     public string?  Attribute2_Name        { get; }

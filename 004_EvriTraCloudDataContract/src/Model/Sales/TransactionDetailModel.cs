@@ -10,13 +10,13 @@ public class TransactionDetailModel(int transactionId, string type, DateTime tra
 {
     public int TransactionId { get; } = transactionId;
     public string Type { get; } = type;
-    /// <summary>
-    /// LineProfit is stored as passed, never derived here from LineTotal minus LineCost.
-    /// </summary>
     public DateTime TransactionDate {get;} = transactionDate;
     public decimal LineQty { get; } = lineQty;
     public decimal LineTotal { get; } = lineTotal;
     public decimal LineCost { get; } = lineCost;
+    /// <summary>
+    /// LineProfit is stored as passed, never derived here from LineTotal minus LineCost.
+    /// </summary>
     public decimal LineProfit { get; } = lineProfit;
     public int? StockId { get; } = stockId;
     public string StockDescription { get; } = stockDescription;
